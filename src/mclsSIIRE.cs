@@ -119,7 +119,7 @@ namespace clsSIIRE
 				};
 
 				if (blnItem & blnAll) {
-					strSQL = strSQL + "UNION ALL  ";
+					strSQL = strSQL + " UNION ALL  ";
 				}
 				;
 
@@ -1313,8 +1313,8 @@ namespace clsSIIRE
 			strSQL = strSQL + " ,NOUKYOUCD_S ";
 			strSQL = strSQL + " ,NOUKYOUCD_E ";
 			strSQL = strSQL + " ,EINOUKUBN   ";
-			strSQL = strSQL + " ,BUKAIHI     ";
 			strSQL = strSQL + " ,TESURITU    ";
+			strSQL = strSQL + " ,BUKAIHI     ";
 			strSQL = strSQL + " ,LABELCD     ";
 			strSQL = strSQL + " ,SANCHI      ";
 			strSQL = strSQL + " ,UBUMON      ";
@@ -1639,7 +1639,7 @@ namespace clsSIIRE
 
 				if (blnItem & blnAll)
 				{
-					strSQL = strSQL + "UNION ALL  ";
+					strSQL = strSQL + " UNION ALL  ";
 
 				};
 

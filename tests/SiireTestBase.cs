@@ -77,6 +77,11 @@ namespace clsSIIRE.Tests
 		protected static string Rows(DataTable table) =>
 			string.Join(";", table.Rows.Cast<DataRow>().Select(row => string.Join(",", row.ItemArray)));
 
-		protected static string Log() => File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "clsCommDB.log"));
+		// How many lines of the log hold the text; the log lasts from run to run, so tests compare counts.
+		protected static int Logged(string text)
+		{
+			string path = Path.Combine(AppContext.BaseDirectory, "clsCommDB.log");
+			return File.Exists(path) ? File.ReadLines(path).Count(line => line.Contains(text)) : 0;
+		}
 	}
 }

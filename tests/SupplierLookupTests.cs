@@ -90,8 +90,9 @@ namespace clsSIIRE.Tests
 			Assert.True(Siire.fncSQL_DataTable_EXEC("SELECT CD, NM FROM SIIRE WHERE KAISYA = 22"));
 			Assert.Equal("2201,甲", Rows(Siire.mDBTable));
 
+			int logged = Logged("ERR,clsSIIRE,SELECT NOCOLUMN22 FROM SIIRE");
 			Assert.False(Siire.fncSQL_DataTable_EXEC("SELECT NOCOLUMN22 FROM SIIRE"));
-			Assert.Contains("ERR,clsSIIRE,SELECT NOCOLUMN22 FROM SIIRE", Log());
+			Assert.Equal(logged + 1, Logged("ERR,clsSIIRE,SELECT NOCOLUMN22 FROM SIIRE"));
 			Siire.mintCD = 2201;
 			Assert.True(Siire.fncSIIRE_Check());
 		}

@@ -12,6 +12,8 @@ namespace clsSIIRE.Tests
 		[Fact]
 		public void Register_WritesTheSupplierItsSendRowAndALogLine()
 		{
+			string logLine = "clsSIIRE,仕入先:2101 を仕入先マスターに新規登録しました。";
+			int logged = Logged(logLine);
 			Register(2101, "山田青果", (ref mclsSIIRE.Data d) => { d.mstrKANA = "ヤマダ"; d.mintTNMTNO = 7; d.mstrPGMID = "F0001"; });
 
 			DataRow row = Query("SELECT NM, SETDATE, HENDATE, KOSDATE, KOSTIME, TNMTNO, PGMID FROM SIIRE WHERE KAISYA = @p0 AND CD = 2101", Kaisya).Rows[0];
@@ -20,7 +22,7 @@ namespace clsSIIRE.Tests
 			Assert.InRange(Convert.ToInt32(row["KOSTIME"]), 0, 235959);
 			Assert.Equal("F0001", row["PGMID"]);
 			Assert.Equal("山田青果,ヤマダ,0", Rows(Query("SELECT NM, KANA, DELFLAG FROM SSIIRE WHERE KAISYA = @p0 AND CD = 2101", Kaisya)));
-			Assert.Contains("clsSIIRE,仕入先:2101 を仕入先マスターに新規登録しました。", Log());
+			Assert.Equal(logged + 1, Logged(logLine));
 		}
 
 		[Fact]
@@ -28,12 +30,13 @@ namespace clsSIIRE.Tests
 		{
 			Register(2102, "最初の名");
 			Siire.mudtSIIRE[0].mstrNM = "二重登録の名";
+			int logged = Logged("'二重登録の名'");
 
 			Assert.False(Siire.fnc仕入先_新規());
 			Assert.Equal("最初の名", Rows(Query("SELECT NM FROM SIIRE WHERE KAISYA = @p0", Kaisya)));
 			Assert.Equal("最初の名", Rows(Query("SELECT NM FROM SSIIRE WHERE KAISYA = @p0", Kaisya)));
-			Assert.Contains("ERR,clsSIIRE, INSERT  INTO  SIIRE", Log());
-			Assert.Contains("'二重登録の名'", Log());
+			Assert.Equal(logged + 1, Logged("'二重登録の名'"));
+			Assert.Equal(logged + 1, Logged("ERR,clsSIIRE, INSERT  INTO  SIIRE"));
 		}
 
 		[Fact]

@@ -1,6 +1,6 @@
 // Stand-in for Oracle's ODP.NET (namespace Oracle.DataAccess.Client), for running clsSIIRE where no Oracle
 // server can be had: it hands the given SQL, unchanged, to a local MariaDB in sql_mode ORACLE through
-// MySqlConnector. Only the members that clsSIIRE and its callers use are here.
+// MySqlConnector; its transactions read committed data, as Oracle's do. Only the members that clsSIIRE and its callers use are here.
 using System;
 using System.Collections;
 using System.Data;
@@ -29,7 +29,7 @@ namespace Oracle.DataAccess.Client
 
 		public void Close() => Inner.Close();
 
-		public OracleTransaction BeginTransaction() => OpenTransaction = new OracleTransaction(this, Inner.BeginTransaction());
+		public OracleTransaction BeginTransaction() => OpenTransaction = new OracleTransaction(this, Inner.BeginTransaction(IsolationLevel.ReadCommitted));
 	}
 
 	public class OracleTransaction

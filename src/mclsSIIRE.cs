@@ -186,7 +186,7 @@ namespace clsSIIRE
 				}
 			};
 
-			drdMate.Close();
+			drdMate?.Close();
 			
 			return FncLast_Siire_Date;
 		}
@@ -777,7 +777,7 @@ namespace clsSIIRE
 				}
 			};
 
-			drdMate.Close();
+			drdMate?.Close();
 			
 			return fncSIIRE_Check;
 		}
@@ -993,7 +993,7 @@ namespace clsSIIRE
 				}
 			};
 
-			drdMate.Close();
+			drdMate?.Close();
 
 			return fnc仕入先_get;
 		}
@@ -1051,7 +1051,7 @@ namespace clsSIIRE
 			}
 ;
 
-			drdMate.Close();
+			drdMate?.Close();
 
 			return fncSIIRE_Select;
 		}
@@ -1811,7 +1811,7 @@ namespace clsSIIRE
 				}
 			};
 
-			drdMate.Close();
+			drdMate?.Close();
 			
 			return fncSIIRE帳合_Check;
 		}
@@ -1844,7 +1844,7 @@ namespace clsSIIRE
 				}
 			};
 
-			drdMate.Close();
+			drdMate?.Close();
 			
 			return FncSIIRE帳合_Get;
 		}
@@ -1981,7 +1981,7 @@ namespace clsSIIRE
 			int intCO;
 			int intRetValue = 0;
 
-			fnc仕入先_get();
+			if (!fnc仕入先_get()) return intRetValue;
 
 			Data[] dat = mudtSIIRE;
 			int intNO = 0;

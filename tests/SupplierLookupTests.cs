@@ -27,6 +27,10 @@ namespace clsSIIRE.Tests
 			Siire.mintCD = 2299;
 			Assert.False(Siire.fncSIIRE_Check());
 			Assert.Equal("", Siire.mstrSIIRE_Name);
+
+			// The first query of an instance failing (here on a connection never opened) gives false, not an exception.
+			mclsSIIRE unopened = new mclsSIIRE { mintKAISYA = Kaisya, mintCD = 2201 };
+			Assert.False(unopened.fncSIIRE_Check());
 		}
 
 		[Fact]
@@ -66,6 +70,9 @@ namespace clsSIIRE.Tests
 			Assert.Equal(1, intMAX);
 			Assert.Equal((2202, "二"), (Siire.mudtSIIRE[0].mintCD, Siire.mudtSIIRE[0].mstrNM));
 			Assert.Equal((2203, "三"), (Siire.mudtSIIRE[1].mintCD, Siire.mudtSIIRE[1].mstrNM));
+
+			mclsSIIRE unopened = new mclsSIIRE { mintKAISYA = Kaisya, mintCD_from = 2202, mintCD_to = 2203 };
+			Assert.False(unopened.fncSIIRE_Select(ref intMAX));
 		}
 
 		[Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Collections;
 using Microsoft.VisualBasic;
 using Oracle.DataAccess.Client;
 using Microsoft.VisualBasic.CompilerServices;
@@ -624,7 +623,6 @@ namespace clsSIIRE
 		private bool fncSQL_Write_Exec_No(string strSQL)
 		{
 			bool fncSQL_Write_Exec_No = default;
-			int intAffectedRecords;
 
 			try
 			{
@@ -634,7 +632,7 @@ namespace clsSIIRE
 				mcmdMate.Connection = mcnnMate;
 				mcmdMate.Transaction = mtrnOracle;
 
-				intAffectedRecords = mcmdMate.ExecuteNonQuery();
+				mcmdMate.ExecuteNonQuery();
 
 				fncSQL_Write_Exec_No = true;
 				
@@ -786,12 +784,10 @@ namespace clsSIIRE
 		{
 			bool fnc仕入先_get = default;
 			string strSQL = "";
-			string strPGMID;
 			bool blnRetValue = default;
 
 
 
-			strPGMID = mstrPGMID;
 			fnc仕入先_get = false;
 
 			strSQL = " SELECT ";
@@ -1003,11 +999,9 @@ namespace clsSIIRE
 			bool fncSIIRE_Select = default;
 			OracleDataReader drdMate = null;
 			int intCO;
-			string strPGMID;
 
 			string strSQL = "";
 
-			strPGMID = mstrPGMID;
 			fncSIIRE_Select = false;
 
 			strSQL = " SELECT ";
@@ -1033,7 +1027,7 @@ namespace clsSIIRE
 				while (drdMate.Read())
 				{
 
-					mudtSIIRE = (Data[])Utils.CopyArray((Array) mudtSIIRE, new Data[intCO + 1]);
+					mudtSIIRE = (Data[])Utils.CopyArray(mudtSIIRE, new Data[intCO + 1]);
 					this.mudtSIIRE[intCO].mintCD = Conversions.ToInteger(drdMate["CD"]);
 					this.mudtSIIRE[intCO].mstrNM = Conversions.ToString(drdMate["NM"]);
 					intMAXCO = intCO;
@@ -1062,10 +1056,7 @@ namespace clsSIIRE
 			bool fncSQL_DataTable_EXEC = default;
 
 
-			int intCO = 0;
 			OracleDataReader drdMate;
-
-			ArrayList arlKBN = new ArrayList();
 
 			try
 			{
@@ -1576,7 +1567,6 @@ namespace clsSIIRE
 		private bool fncSQL_Write_Exec(int 処理, string strSQL)
 		{
 			bool fncSQL_Write_Exec = default;
-			int intAffectedRecords;
 
 		mtrnOracle = mcnnMate.BeginTransaction();
 		
@@ -1588,7 +1578,7 @@ namespace clsSIIRE
 				mcmdMate.Connection = mcnnMate;
 				mcmdMate.Transaction = mtrnOracle;
 
-				intAffectedRecords = mcmdMate.ExecuteNonQuery();
+				mcmdMate.ExecuteNonQuery();
 
 				if (Fnc送信仕入先処理(処理)) {
 
@@ -1976,8 +1966,6 @@ namespace clsSIIRE
 
 		public int Fnc締日のチェック(int int締日)
 		{
-			int Fnc締日のチェック;
-
 			int intCO;
 			int intRetValue = 0;
 
@@ -2001,9 +1989,7 @@ namespace clsSIIRE
 				}
 			}
 
-            Fnc締日のチェック = intRetValue;
-
-			return Fnc締日のチェック;
+			return intRetValue;
 		}
 
 		public struct Data

@@ -52,11 +52,11 @@ namespace clsSIIRE
 					strSQL = strSQL + "   AND  A.CD BETWEEN " + Convert.ToString(intStartT) + " AND " + Convert.ToString(intEndT);
 					strSQL = strSQL + "   AND  B.CYOUAI BETWEEN " + Convert.ToString(intStartS) + " AND " + Convert.ToString(intEndS);
 					strSQL = strSQL + "  GROUP BY A.CD , B.CYOUAI ";
-				};
+				}
 
 				if (blnItem & blnAll){
 					strSQL = strSQL + "  UNION ALL  ";
-				};
+				}
 
 				if (blnAll){
 					strSQL = strSQL + " SELECT  99999              AS TENPO ";
@@ -65,7 +65,7 @@ namespace clsSIIRE
 					strSQL = strSQL + " WHERE  A.KAISYA = " + Convert.ToString(mintKAISYA);
 					strSQL = strSQL + "   AND  A.CYOUAI BETWEEN " + Convert.ToString(intStartS) + " AND " + Convert.ToString(intEndS);
 					strSQL = strSQL + "  GROUP BY A.CYOUAI ";
-				};
+				}
 
 				strSQL = strSQL + " ORDER BY 1,2 ";
 
@@ -83,7 +83,7 @@ namespace clsSIIRE
 			{
 				mobjcommDB.psbログ出力ERR(mstrPGMID, strSQL, null);
 				FncCYOUAI_DataTable_Get_A = false;
-			};
+			}
             try {
 			    if(!drdMate.IsClosed) drdMate.Close();
             } catch {
@@ -115,12 +115,11 @@ namespace clsSIIRE
 						strSQL = strSQL + strWhereSIIRE;
 					}
 
-				};
+				}
 
 				if (blnItem & blnAll) {
 					strSQL = strSQL + " UNION ALL  ";
 				}
-				;
 
 				if (blnAll){
 					strSQL = strSQL + " SELECT  99999          AS TENPO ";
@@ -132,7 +131,6 @@ namespace clsSIIRE
 						strSQL = strSQL + strWhereSIIRE;
 					}
 				}
-				;
 
 				strSQL = strSQL + " ORDER BY 1,2 ";
 
@@ -151,7 +149,6 @@ namespace clsSIIRE
 				mobjcommDB.psbログ出力ERR(mstrPGMID, strSQL, null);
 				FncSIIRE_DT_Get_Print = false;
 			}
-;
             try
             {
                 if (!drdMate.IsClosed) drdMate.Close();
@@ -167,7 +164,7 @@ namespace clsSIIRE
 			bool blnRetValue = default;
 			string strSQL = "";
 
-			//' 最終仕入日をSELECT
+			// 最終仕入日をSELECT
 			strSQL = " SELECT  NVL(MAX(A.S_DATE) ,  0) AS SDATE ";
 			strSQL = strSQL + "  FROM  SITZT A ";
 			strSQL = strSQL + " WHERE  A.KAISYA = " + Convert.ToString(mintKAISYA);
@@ -183,7 +180,7 @@ namespace clsSIIRE
 				if (drdMate.Read()){
 					FncLast_Siire_Date = Convert.ToInt32(drdMate["SDATE"]);
 				}
-			};
+			}
 
 			drdMate?.Close();
 			
@@ -194,7 +191,7 @@ namespace clsSIIRE
 			bool FncLast_Siire_Table = true;
 			string strSQL = "";
 			
-			//' 仕入先毎に最終仕入日をSELECT
+			// 仕入先毎に最終仕入日をSELECT
 			strSQL = " SELECT  ";
 			strSQL = strSQL + "        A.SIIRE AS SIIRE ";
 			strSQL = strSQL + "       ,NVL(MAX(A.S_DATE)  ,  0) AS SDATE ";
@@ -642,7 +639,7 @@ namespace clsSIIRE
 				mtrnOracle.Rollback();
 				mobjcommDB.psbログ出力ERR(mstrPGMID, strSQL, null);
 				fncSQL_Write_Exec_No = false;
-			};
+			}
 
 			return fncSQL_Write_Exec_No;
 		}
@@ -773,7 +770,7 @@ namespace clsSIIRE
 				if (drdMate.Read()){
 					this.mstrSIIRE_Name = Convert.ToString(drdMate[0]);
 				}
-			};
+			}
 
 			drdMate?.Close();
 			
@@ -987,7 +984,7 @@ namespace clsSIIRE
 				{
 					fnc仕入先_get = false;
 				}
-			};
+			}
 
 			drdMate?.Close();
 
@@ -1043,7 +1040,6 @@ namespace clsSIIRE
 				mobjcommDB.psbログ出力ERR(mstrPGMID, strSQL, null);
 				fncSIIRE_Select = false;
 			}
-;
 
 			drdMate?.Close();
 
@@ -1074,7 +1070,6 @@ namespace clsSIIRE
 				mobjcommDB.psbログ出力ERR(mstrPGMID, strSQL, null);
 				fncSQL_DataTable_EXEC = false;
 			}
-;
 
 			return fncSQL_DataTable_EXEC;
 		}
@@ -1604,7 +1599,7 @@ namespace clsSIIRE
 				mtrnOracle.Rollback();
 				mobjcommDB.psbログ出力ERR(mstrPGMID, strSQL, null);
 				fncSQL_Write_Exec = false;
-			};
+			}
 
 			return fncSQL_Write_Exec;
 		}
@@ -1625,13 +1620,13 @@ namespace clsSIIRE
 					strSQL = strSQL + " WHERE  A.KAISYA = " + Convert.ToString(mintKAISYA);
 					strSQL = strSQL + "   AND  B.KAISYA = " + Convert.ToString(mintKAISYA);
 					strSQL = strSQL + "   AND  A.CD BETWEEN " + Convert.ToString(intStart) + " AND " + Convert.ToString(intEnd);
-				};
+				}
 
 				if (blnItem & blnAll)
 				{
 					strSQL = strSQL + " UNION ALL  ";
 
-				};
+				}
 
 				if (blnAll)
 				{
@@ -1639,7 +1634,7 @@ namespace clsSIIRE
 					strSQL = strSQL + "        ,NVL(A.CD,   0) AS SIIRE ";
 					strSQL = strSQL + "  FROM   SIIRE A ";
 					strSQL = strSQL + " WHERE   A.KAISYA = " + Convert.ToString(mintKAISYA);
-				};
+				}
 
 				strSQL = strSQL + " ORDER BY 1,2 ";
 
@@ -1686,12 +1681,11 @@ namespace clsSIIRE
 					strSQL = strSQL + "   AND  B.KAISYA = " + Convert.ToString(mintKAISYA);
 					strSQL = strSQL + "   AND  A.CD BETWEEN " + Convert.ToString(intStartT) + " AND " + Convert.ToString(intEndT);
 					strSQL = strSQL + "   AND  B.CD BETWEEN " + Convert.ToString(intStartS) + " AND " + Convert.ToString(intEndS);
-				};
+				}
 
 				if (blnItem & blnAll){
 					strSQL = strSQL + "  UNION ALL  ";
 				}
-				;
 
 				if (blnAll){
 					strSQL = strSQL + " SELECT  99999          AS TENPO ";
@@ -1699,7 +1693,7 @@ namespace clsSIIRE
 					strSQL = strSQL + "  FROM  SIIRE A ";
 					strSQL = strSQL + " WHERE  A.KAISYA = " + Convert.ToString(mintKAISYA);
 					strSQL = strSQL + "   AND  A.CD BETWEEN " + Convert.ToString(intStartS) + " AND " + Convert.ToString(intEndS);
-				};
+				}
 
 				strSQL = strSQL + " ORDER BY 1,2 ";
 
@@ -1717,7 +1711,7 @@ namespace clsSIIRE
 			{
 				mobjcommDB.psbログ出力ERR(mstrPGMID, strSQL, null);
 				FncSIIRE_DataTable_Get_A = false;
-			};
+			}
             try
             {
                 if (!drdMate.IsClosed) drdMate.Close();
@@ -1799,7 +1793,7 @@ namespace clsSIIRE
 				if (drdMate.Read()){
 					this.mstrSIIRE_Name = Convert.ToString(drdMate[0]);
 				}
-			};
+			}
 
 			drdMate?.Close();
 			
@@ -1832,7 +1826,7 @@ namespace clsSIIRE
 				if (drdMate.Read()){
 					this.mintCYOUAI = Conversions.ToInteger(drdMate[0] + "");
 				}
-			};
+			}
 
 			drdMate?.Close();
 			
@@ -1843,7 +1837,7 @@ namespace clsSIIRE
 			bool Fnc帳合範囲_取得 = false;
 			string strSQL = "";
 
-			//'締日
+			// 締日
 			strSQL = " SELECT  NVL(A.CD   ,   0) AS SIIRE ";
 			strSQL = strSQL + "       ,NVL(A.SIME1,   0) AS SIME1 ";
 			strSQL = strSQL + "       ,NVL(A.SIME2,   0) AS SIME2 ";

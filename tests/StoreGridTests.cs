@@ -3,7 +3,7 @@ using Xunit;
 
 namespace clsSIIRE.Tests
 {
-	// Jobs 10 to 12: store × supplier grids, last purchase dates and direct-producer supplier lists.
+	// Store × supplier grids, last purchase dates and direct-producer supplier lists.
 	public class StoreGridTests : SiireTestBase
 	{
 		public StoreGridTests() : base(23) { }

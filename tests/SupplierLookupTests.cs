@@ -3,7 +3,7 @@ using Xunit;
 
 namespace clsSIIRE.Tests
 {
-	// Jobs 5 to 9 and 13: code checks, billing heads, ranges, picker lists, free SELECTs and closing days.
+	// Code checks, billing heads, ranges, picker lists, free SELECTs and closing days.
 	public class SupplierLookupTests : SiireTestBase
 	{
 		public SupplierLookupTests() : base(22) { }

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace clsSIIRE.Tests
 {
-	// Jobs 1 to 4: register, read, change and delete a supplier, with the send table SSIIRE beside SIIRE.
+	// Register, read, change and delete a supplier, with the send table SSIIRE beside SIIRE.
 	public class SupplierRecordTests : SiireTestBase
 	{
 		public SupplierRecordTests() : base(21) { }
